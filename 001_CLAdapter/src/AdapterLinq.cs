@@ -10,7 +10,7 @@ namespace CL_Adapter
         /// <summary>
         /// One data context per adapter, shared by every query of this instance.
         /// </summary>
-        private DataClassLinqDataContext db = new DataClassLinqDataContext();
+        private DcLinqDataContext db = new DcLinqDataContext();
         
         public AdapterLinq()
         {
