@@ -19,7 +19,7 @@
         <ajax:ModalPopupExtender ID="mpeUpdate" runat="server" TargetControlID="btnHiddenUpdate" PopupControlID="pnlUpdate" CancelControlID="btnCancelUpdate" />
         <asp:Panel ID="pnlUpdate" runat="server">
             <asp:DetailsView ID="ClientDetail" runat="server" DataSourceID="objData" />
-            <asp:ImageButton ID="btnCancelUpdate" runat="server" AlternateText="Chiudi" ImageUrl="data:image/gif;base64,R0lGODlhAQABAAAAACw=" />
+            <asp:ImageButton ID="btnCancelUpdate" runat="server" AlternateText="Chiudi" />
         </asp:Panel>
         <asp:ObjectDataSource ID="objData" runat="server" TypeName="LibEntity.AdapterEF" SelectMethod="GetFullData" />
     </form>
