@@ -35,37 +35,68 @@ class SqlServer
             var stream = client.GetStream();
             byte[] message;
             int type;
-            while ((message = Read(stream, out type)) != null)
+            try
             {
-                var reply = new MemoryStream();
-                var w = new BinaryWriter(reply);
-                if (type == 0x12)
-                    // PRELOGIN: VERSION 10.0 and ENCRYPTION 2, not supported.
-                    w.Write(new byte[] { 0, 0, 11, 0, 6, 1, 0, 17, 0, 1, 0xFF, 10, 0, 0, 0, 0, 0, 2 });
-                else if (type == 0x10)
+                while ((message = Read(stream, out type)) != null)
                 {
-                    // LOGIN7: the collation, then LOGINACK for TDS 7.4 from a version 10.0 server.
-                    Token(w, 0xE3, b => b.Write(new byte[] { 7, 5, 0x09, 0x04, 0xD0, 0x00, 0x34, 0 }));
-                    Token(w, 0xAD, b =>
+                    var reply = new MemoryStream();
+                    var w = new BinaryWriter(reply);
+                    try
                     {
-                        b.Write(new byte[] { 1, 0x74, 0, 0, 4 });
-                        BVarChar(b, "SqlServer");
-                        b.Write(new byte[] { 10, 0, 0, 0 });
-                    });
-                    Done(w, 0, 0);
+                        Answer(db, type, message, w);
+                    }
+                    catch (Exception e) when (!(e is IOException))
+                    {
+                        // The error alone goes back, with DONE's error bit.
+                        reply.SetLength(0);
+                        Token(w, 0xAA, b =>
+                        {
+                            b.Write(50000);
+                            b.Write(new byte[] { 1, 16 });
+                            b.Write((ushort)e.Message.Length);
+                            b.Write(Encoding.Unicode.GetBytes(e.Message));
+                            BVarChar(b, "SqlServer");
+                            BVarChar(b, "");
+                            b.Write(1);
+                        });
+                        Done(w, 2, 0);
+                    }
+                    Send(stream, reply.ToArray());
                 }
-                else if (type == 0x01)
-                {
-                    int start = BitConverter.ToInt32(message, 0);
-                    Execute(db, Encoding.Unicode.GetString(message, start, message.Length - start), new List<SqliteParameter>(), w);
-                }
-                else if (type == 0x03)
-                    Rpc(db, message, w);
-                else
-                    Done(w, 0, 0);
-                Send(stream, reply.ToArray());
+            }
+            catch (IOException)
+            {
+                // The client went away.
             }
         }
+    }
+
+    static void Answer(SqliteConnection db, int type, byte[] message, BinaryWriter w)
+    {
+        if (type == 0x12)
+            // PRELOGIN: VERSION 10.0 and ENCRYPTION 2, not supported.
+            w.Write(new byte[] { 0, 0, 11, 0, 6, 1, 0, 17, 0, 1, 0xFF, 10, 0, 0, 0, 0, 0, 2 });
+        else if (type == 0x10)
+        {
+            // LOGIN7: the collation, then LOGINACK for TDS 7.4 from a version 10.0 server.
+            Token(w, 0xE3, b => b.Write(new byte[] { 7, 5, 0x09, 0x04, 0xD0, 0x00, 0x34, 0 }));
+            Token(w, 0xAD, b =>
+            {
+                b.Write(new byte[] { 1, 0x74, 0, 0, 4 });
+                BVarChar(b, "SqlServer");
+                b.Write(new byte[] { 10, 0, 0, 0 });
+            });
+            Done(w, 0, 0);
+        }
+        else if (type == 0x01)
+        {
+            int start = BitConverter.ToInt32(message, 0);
+            Execute(db, Encoding.Unicode.GetString(message, start, message.Length - start), new List<SqliteParameter>(), w);
+        }
+        else if (type == 0x03)
+            Rpc(db, message, w);
+        else
+            Done(w, 0, 0);
     }
 
     /// <summary>sp_executesql: the statement, its parameters' declarations, then the parameters.</summary>
@@ -105,70 +136,53 @@ class SqlServer
     /// <summary>Rows as COLMETADATA and ROW tokens (integers as INTN, the rest as NVARCHAR), then DONE with their count.</summary>
     static void Execute(SqliteConnection db, string sql, List<SqliteParameter> parameters, BinaryWriter w)
     {
-        try
+        using (var command = new SqliteCommand(sql, db))
         {
-            using (var command = new SqliteCommand(sql, db))
+            parameters.ForEach(p => command.Parameters.Add(p));
+            using (var reader = command.ExecuteReader())
             {
-                parameters.ForEach(p => command.Parameters.Add(p));
-                using (var reader = command.ExecuteReader())
+                int columns = reader.FieldCount;
+                if (columns == 0)
                 {
-                    int columns = reader.FieldCount;
-                    if (columns == 0)
-                    {
-                        Done(w, 0x10, reader.RecordsAffected);
-                        return;
-                    }
-                    var isInt = new bool[columns];
-                    w.Write((byte)0x81);
-                    w.Write((short)columns);
+                    Done(w, 0x10, reader.RecordsAffected);
+                    return;
+                }
+                var isInt = new bool[columns];
+                w.Write((byte)0x81);
+                w.Write((short)columns);
+                for (int i = 0; i < columns; i++)
+                {
+                    var type = reader.GetFieldType(i);
+                    isInt[i] = type == typeof(int) || type == typeof(long);
+                    w.Write(0);
+                    w.Write((short)1);
+                    w.Write(isInt[i] ? new byte[] { 0x26, 4 } : new byte[] { 0xE7, 0x40, 0x1F, 0x09, 0x04, 0xD0, 0x00, 0x34 });
+                    BVarChar(w, reader.GetName(i));
+                }
+                long rows = 0;
+                for (; reader.Read(); rows++)
+                {
+                    w.Write((byte)0xD1);
                     for (int i = 0; i < columns; i++)
                     {
-                        var type = reader.GetFieldType(i);
-                        isInt[i] = type == typeof(int) || type == typeof(long);
-                        w.Write(0);
-                        w.Write((short)1);
-                        w.Write(isInt[i] ? new byte[] { 0x26, 4 } : new byte[] { 0xE7, 0x40, 0x1F, 0x09, 0x04, 0xD0, 0x00, 0x34 });
-                        BVarChar(w, reader.GetName(i));
-                    }
-                    long rows = 0;
-                    for (; reader.Read(); rows++)
-                    {
-                        w.Write((byte)0xD1);
-                        for (int i = 0; i < columns; i++)
+                        if (isInt[i])
                         {
-                            if (isInt[i])
-                            {
-                                w.Write((byte)(reader.IsDBNull(i) ? 0 : 4));
-                                if (!reader.IsDBNull(i))
-                                    w.Write(Convert.ToInt32(reader.GetValue(i)));
-                            }
-                            else if (reader.IsDBNull(i))
-                                w.Write((ushort)0xFFFF);
-                            else
-                            {
-                                var text = Encoding.Unicode.GetBytes(Convert.ToString(reader.GetValue(i)));
-                                w.Write((ushort)text.Length);
-                                w.Write(text);
-                            }
+                            w.Write((byte)(reader.IsDBNull(i) ? 0 : 4));
+                            if (!reader.IsDBNull(i))
+                                w.Write(Convert.ToInt32(reader.GetValue(i)));
+                        }
+                        else if (reader.IsDBNull(i))
+                            w.Write((ushort)0xFFFF);
+                        else
+                        {
+                            var text = Encoding.Unicode.GetBytes(Convert.ToString(reader.GetValue(i)));
+                            w.Write((ushort)text.Length);
+                            w.Write(text);
                         }
                     }
-                    Done(w, 0x10, rows);
                 }
+                Done(w, 0x10, rows);
             }
-        }
-        catch (SqliteException e)
-        {
-            Token(w, 0xAA, b =>
-            {
-                b.Write(50000);
-                b.Write(new byte[] { 1, 16 });
-                b.Write((ushort)e.Message.Length);
-                b.Write(Encoding.Unicode.GetBytes(e.Message));
-                BVarChar(b, "SqlServer");
-                BVarChar(b, "");
-                b.Write(1);
-            });
-            Done(w, 2, 0);
         }
     }
 
