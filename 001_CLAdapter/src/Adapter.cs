@@ -13,7 +13,7 @@ namespace CL_Adapter
     {
         private OleDbConnection dbConn;
 
-        private static string connectionString = "Provider=SQLOLEDB;Data Source=.\\\\SQLEXPRESS;Integrated Security=SSPI;AttachDbFilename=|DataDirectory|DatabaseEsempio.mdf;";
+        private static string connectionString = "Provider=SQLOLEDB;Data Source=.\\SQLEXPRESS;Integrated Security=SSPI;AttachDbFilename=|DataDirectory|DatabaseEsempio.mdf;";
         private static string sql_GetFullData = "SELECT ID, Nome, Cognome, Indirizzo, Cap, Citta, Tipologia FROM CLIENTI";
         private static string sql_GetDataDetail = "SELECT ID, Nome, Cognome FROM CLIENTI";
         /// <summary>
