@@ -4,7 +4,7 @@
 # the app's root and nginx in front of it. Ending it (Ctrl-C) stops all three.
 set -e
 root=$(cd "$(dirname "$0")" && pwd)
-app=$root/002_WebEsempioMVC/src
+app=$root/WebEsempioMVC
 db=${DB:-$app/App_Data/DatabaseEsempio.mdf}
 [ -f "$app/bin/WebEsempioMVC.dll" ] && [ -f "$root/stubs/SqlServer/bin/SqlServer.exe" ] || dotnet build "$root/BackEnd.slnx"
 [ -f "$db" ] || sqlite3 "$db" < "$app/App_Data/DatabaseEsempio.sql"
@@ -14,5 +14,5 @@ trap 'kill $(jobs -p) 2> /dev/null; rm -rf "$run"' EXIT
 trap exit INT TERM
 mono "$root/stubs/SqlServer/bin/SqlServer.exe" "$db" &
 fastcgi-mono-server4 /applications=/:"$app" /socket=tcp:127.0.0.1:9001 &
-nginx -p "$run" -c "$root/002_WebEsempioMVC/nginx.conf" &
+nginx -p "$run" -c "$app/nginx.conf" &
 wait

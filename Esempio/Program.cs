@@ -11,7 +11,7 @@ class Program
     static void Main(string[] args)
     {
         int id = int.Parse(args[0]);
-        AppDomain.CurrentDomain.SetData("DataDirectory", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../002_WebEsempioMVC/src/App_Data"));
+        AppDomain.CurrentDomain.SetData("DataDirectory", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../WebEsempioMVC/App_Data"));
         var adapter = new Adapter();
         var adapterLinq = new AdapterLinq();
         Print("Adapter.GetFullData", adapter.GetFullData());

@@ -27,7 +27,7 @@ public sealed class Database : IDisposable
         var settings = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/CL_Adapter.Properties.Settings");
         CL_Adapter.Properties.Settings.Default["DatabaseEsempioConnectionString"] = settings.Settings.Get("DatabaseEsempioConnectionString").Value.ValueXml.InnerText;
         Directory.CreateDirectory(Folder);
-        Execute(System.IO.File.ReadAllText(Path.Combine(Root, "002_WebEsempioMVC/src/App_Data/DatabaseEsempio.sql")));
+        Execute(System.IO.File.ReadAllText(Path.Combine(Root, "WebEsempioMVC/App_Data/DatabaseEsempio.sql")));
         server = Process.Start("mono", $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer.exe")}\" \"{File}\" 14330");
         WaitForPort(14330);
     }
