@@ -32,16 +32,13 @@ namespace CL_Adapter
                 {
                     foreach (var pi in props)
                     {
-                        System.Reflection.PropertyInfo myPi = (System.Reflection.PropertyInfo)pi;
-                        dtToReturn.Columns.Add(myPi.Name, myPi.PropertyType);
+                        dtToReturn.Columns.Add(pi.Name, pi.PropertyType);
                     }
                 }
                 DataRow dr = dtToReturn.NewRow();
                 foreach (var pi in props)
                 {
-                    System.Reflection.PropertyInfo myPi = (System.Reflection.PropertyInfo)pi;
-                    Object val = myPi.GetValue(o, null);
-                    dr[myPi.Name] = val;
+                    dr[pi.Name] = pi.GetValue(o, null);
                 }
                 dtToReturn.Rows.Add(dr);
             }
