@@ -65,8 +65,7 @@ namespace CL_Adapter
             // the provider's error.
             if (dbConn.State == System.Data.ConnectionState.Closed)
             {
-                Exception e = new System.Exception("Connessione al DB chiusa!");
-                throw e;
+                throw new Exception("Connessione al DB chiusa!");
             }
             OleDbDataReader dataTableReader = myCommand.ExecuteReader();
             DataTable dtToReturn = new DataTable();
@@ -93,8 +92,7 @@ namespace CL_Adapter
             myCommand.Parameters.Add(myparam);
             if (dbConn.State == System.Data.ConnectionState.Closed)
             {
-                Exception e = new System.Exception("Connessione al DB chiusa!");
-                throw e;
+                throw new Exception("Connessione al DB chiusa!");
             }
             OleDbDataReader dataTableReader = myCommand.ExecuteReader();
             DataTable dtToReturn = new DataTable();
@@ -119,8 +117,7 @@ namespace CL_Adapter
             myCommand.Connection = dbConn;
             if (dbConn.State == System.Data.ConnectionState.Closed)
             {
-                Exception e = new System.Exception("Connessione al DB chiusa!");
-                throw e;
+                throw new Exception("Connessione al DB chiusa!");
             }
             // The name "ID" is only a label; this parameter fills the single "?" in
             // sql_GetDataByID.
