@@ -22,11 +22,9 @@ namespace WebEsempioMVC
             // Other row commands are ignored.
             if (e.CommandName == "DETAIL")
             {
-
-                int x = Convert.ToInt32(e.CommandArgument);
                 // The row number becomes the DetailsView page index, so the details view must page
                 // over the same rows in the same order as the grid.
-                this.ClientDetail.PageIndex = x;
+                this.ClientDetail.PageIndex = Convert.ToInt32(e.CommandArgument);
                 this.mpeUpdate.Show();
             }
         }
