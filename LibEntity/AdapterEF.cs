@@ -13,7 +13,7 @@ namespace LibEntity
         public List<Clienti> GetFullData()
         {
             // Loads every customer row at once.
-            return (from Clienti in dbEF.Clienti select Clienti).ToList();
+            return (from c in dbEF.Clienti select c).ToList();
         }
     }
 }
