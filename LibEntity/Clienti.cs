@@ -25,7 +25,7 @@ namespace LibEntity
         }
         #endregion
 
-        #region Простые свойства
+        #region Primitive Properties
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
